@@ -31,10 +31,6 @@ using System.Text.Json.Serialization;
 [JsonSerializable(typeof(List<StatisticResponse>))]
 [JsonSerializable(typeof(List<UserManagementResponse>))]
 [JsonSerializable(typeof(List<string>))]
-[JsonSourceGenerationOptions(
-    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault,
-    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
-    IgnoreReadOnlyFields = true)]
 public sealed partial class WatchApiJsonContext : JsonSerializerContext
 {
 }

@@ -13,19 +13,11 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
     using System.Text.Encodings.Web;
     using System.Text.Json;
     using System.Text.Json.Serialization;
-    using System.Text.Json.Serialization.Converters;
     using System.Text.Json.Serialization.Metadata;
     using Dtos;
     using Requests;
     using Responses;
 
-    // The options below fix the wire format for every type listed. Names are camel-cased, no
-    // indentation is added, and a member equal to its default is left out when writing, so 0,
-    // false and null values do not appear in the output. A receiver must treat a missing member as
-    // its default. Read-only fields are ignored and fields in general are not included, while
-    // read-only properties are kept.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.Json.SourceGeneration", "7.0.8.27404")]
-    [JsonSourceGenerationOptionsAttribute(GenerationMode = JsonSourceGenerationMode.Default, IgnoreReadOnlyFields = true, IgnoreReadOnlyProperties = false, IncludeFields = false, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, WriteIndented = false, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
     [JsonSerializable(typeof(string))]
     [JsonSerializable(typeof(global::WELDAVIA.WatchWinder.Types.Dtos.DevicesStatusDto))]
     [JsonSerializable(typeof(global::WELDAVIA.WatchWinder.Types.Dtos.HashDto))]
@@ -132,160 +124,93 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<string> String { get; }
-
-        // The enum types Status, Direction and WinderAction, and the primitive and array types
-        // below, are not listed on the class themselves. They are exposed because the listed types
-        // carry members of those types, so their metadata has to be reachable as well.
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Status> Status { get; }
-
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Direction> Direction { get; }
-
-        // Int32 and NullableInt32 are separate entries. A member declared as int? is resolved
-        // through NullableInt32, not through this one.
-        public JsonTypeInfo<int> Int32 { get; }
-
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.WinderAction> WinderAction { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.EmailCredentialRequest> EmailCredentialRequest => _EmailCredentialRequest ??= Create_EmailCredentialRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.DevicesStatusDto> DevicesStatusDto { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.LoginRequest> LoginRequest => _LoginRequest ??= Create_LoginRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.HashDto> HashDto { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.RegistrationsRequest> RegistrationsRequest => _RegistrationsRequest ??= Create_RegistrationsRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.ProfileDto> ProfileDto { get; }
-
-        // bool members equal to false are omitted when writing under the default-ignore rule, so a
-        // false flag is absent from the output rather than written as false.
-        public JsonTypeInfo<bool> Boolean { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.WindingUpdateRequest> WindingUpdateRequest => _WindingUpdateRequest ??= Create_WindingUpdateRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.UpdateWindingDto> UpdateWindingDto { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.CreateWatchRequest> CreateWatchRequest => _CreateWatchRequest ??= Create_CreateWatchRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.AddWatchRequest> AddWatchRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.CreateWinderRequest> CreateWinderRequest => _CreateWinderRequest ??= Create_CreateWinderRequest(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.EmailCredentialRequest> EmailCredentialRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.FirmwareResponse> FirmwareResponse => _FirmwareResponse ??= Create_FirmwareResponse(Options, makeReadOnly: true);
+
+        public JsonTypeInfo<global::System.DateTimeOffset> DateTimeOffset => _DateTimeOffset ??= Create_DateTimeOffset(Options, makeReadOnly: true);
+
+        public JsonTypeInfo<global::System.DateTimeOffset?> NullableDateTimeOffset => _NullableDateTimeOffset ??= Create_NullableDateTimeOffset(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.LoginRequest> LoginRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.UserManagementResponse> UserManagementResponse => _UserManagementResponse ??= Create_UserManagementResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.RegistrationsRequest> RegistrationsRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WatchResponse> WatchResponse => _WatchResponse ??= Create_WatchResponse(Options, makeReadOnly: true);
+
+        public JsonTypeInfo<int?> NullableInt32 => _NullableInt32 ??= Create_NullableInt32(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.WindingUpdateRequest> WindingUpdateRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WindingDataResponse> WindingDataResponse => _WindingDataResponse ??= Create_WindingDataResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.CreateWatchRequest> CreateWatchRequest { get; }
+        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WinderResponse> WinderResponse => _WinderResponse ??= Create_WinderResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.CreateWinderRequest> CreateWinderRequest { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WatchResponse>> ListWatchResponse => _ListWatchResponse ??= Create_ListWatchResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.FirmwareResponse> FirmwareResponse { get; }
-
-        // DateTime and DateTimeOffset are also separate entries. Changing a member from one of
-        // these types to the other changes which entry is used to read and write it.
-        public JsonTypeInfo<global::System.DateTime> DateTime { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WinderResponse>> ListWinderResponse => _ListWinderResponse ??= Create_ListWinderResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.LoginResponse> LoginResponse { get; }
-
-        public JsonTypeInfo<float> Single { get; }
-
-        // int[] is resolved as a whole array type and is looked up separately from a single int,
-        // so a member of this type does not reuse the Int32 entry.
-        public JsonTypeInfo<int[]> Int32Array { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WindingDataResponse>> ListWindingDataResponse => _ListWindingDataResponse ??= Create_ListWindingDataResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.StatisticResponse> StatisticResponse { get; }
-
-        public JsonTypeInfo<global::System.DateTimeOffset> DateTimeOffset { get; }
-
-        public JsonTypeInfo<global::System.DateTimeOffset?> NullableDateTimeOffset { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.StatisticResponse>> ListStatisticResponse => _ListStatisticResponse ??= Create_ListStatisticResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.UserManagementResponse> UserManagementResponse { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.UserManagementResponse>> ListUserManagementResponse => _ListUserManagementResponse ??= Create_ListUserManagementResponse(Options, makeReadOnly: true);
 
         /// <summary>
         /// Defines the source generated JSON serialization contract metadata for a given type.
         /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WatchResponse> WatchResponse { get; }
-
-        public JsonTypeInfo<int?> NullableInt32 { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WindingDataResponse> WindingDataResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Responses.WinderResponse> WinderResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WatchResponse>> ListWatchResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WinderResponse>> ListWinderResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.WindingDataResponse>> ListWindingDataResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.StatisticResponse>> ListStatisticResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<global::WELDAVIA.WatchWinder.Types.Responses.UserManagementResponse>> ListUserManagementResponse { get; }
-
-        /// <summary>
-        /// Defines the source generated JSON serialization contract metadata for a given type.
-        /// </summary>
-        public JsonTypeInfo<global::System.Collections.Generic.List<string>> ListString { get; }
+        public JsonTypeInfo<global::System.Collections.Generic.List<string>> ListString => _ListString ??= Create_ListString(Options, makeReadOnly: true);
 
         // Looks for a converter that the caller registered in options.Converters and that claims
         // the given type. The list is scanned from index 0, so the first converter whose

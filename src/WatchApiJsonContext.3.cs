@@ -398,6 +398,8 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
             writer.WriteEndObject();
         }
 
+        // bool members equal to false are omitted when writing under the default-ignore rule, so a
+        // false flag is absent from the output rather than written as false.
         public JsonTypeInfo<bool> Boolean
         {
             get => _Boolean ??= (JsonTypeInfo<bool>)Create_Boolean(Options, makeReadOnly: true);

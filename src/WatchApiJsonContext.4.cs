@@ -6,14 +6,6 @@ using System.Text.Json.Serialization;
 
 namespace WELDAVIA.WatchWinder.Types.SerializerContexts;
 
-[JsonSourceGenerationOptions(
-	DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault,
-	IgnoreReadOnlyFields = true,
-	IgnoreReadOnlyProperties = false,
-	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
-	WriteIndented = false,
-	IncludeFields = false
-)]
 [JsonSerializable(typeof(string))]
 [JsonSerializable(typeof(List<string>))]
 // DTOs

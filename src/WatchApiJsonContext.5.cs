@@ -31,9 +31,6 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts;
 [JsonSerializable(typeof(WindingDataResponse))]
 [JsonSerializable(typeof(ProfileDto))]
 [JsonSerializable(typeof(HashDto))]
-[JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Default,
-    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
-    IgnoreReadOnlyFields = true, IgnoreReadOnlyProperties = false, IncludeFields = false, WriteIndented = false)]
 public sealed partial class WatchApiJsonContext : JsonSerializerContext
 {
 }

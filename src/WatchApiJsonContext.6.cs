@@ -147,6 +147,8 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
             writer.WriteEndObject();
         }
 
+        // DateTime and DateTimeOffset are also separate entries. Changing a member from one of
+        // these types to the other changes which entry is used to read and write it.
         public JsonTypeInfo<DateTime> DateTime
         {
             // The ??= assignment is not locked. Two threads may each build a DateTime info on
@@ -364,6 +366,8 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
             return objectInfo;
         }
+        // int[] is resolved as a whole array type and is looked up separately from a single int,
+        // so a member of this type does not reuse the Int32 entry.
         public JsonTypeInfo<int[]> Int32Array
         {
             get => _Int32Array ??= Create_Int32Array(Options, makeReadOnly: true);

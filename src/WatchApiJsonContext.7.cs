@@ -39,7 +39,6 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
     [JsonSerializable(typeof(string))]
     [JsonSerializable(typeof(List<string>))]
-    [JsonSourceGenerationOptions(WriteIndented = false,  DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase)]
     public sealed partial class WatchApiJsonContext : JsonSerializerContext
     {
     }

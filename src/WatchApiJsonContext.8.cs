@@ -14,7 +14,6 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts;
 // fields are never included. Names are camel-cased, so a property such as WindingCount is
 // exchanged as windingCount. List types are registered separately because the generator emits
 // metadata only for the exact types named.
-[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault, GenerationMode = JsonSourceGenerationMode.Default, IgnoreReadOnlyFields = true, IgnoreReadOnlyProperties = false, IncludeFields = false, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, WriteIndented = false)]
 [JsonSerializable(typeof(HashDto), GenerationMode = JsonSourceGenerationMode.Default)]
 [JsonSerializable(typeof(ProfileDto), GenerationMode = JsonSourceGenerationMode.Default)]
 [JsonSerializable(typeof(UpdateWindingDto), GenerationMode = JsonSourceGenerationMode.Default)]

@@ -34,6 +34,11 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
     ///   <see cref="T:System.Collections.Generic.List{String}"/>
     /// </para>
     /// </summary>
+    // The options below fix the wire format for every type listed. Names are camel-cased, no
+    // indentation is added, and a member equal to its default is left out when writing, so 0,
+    // false and null values do not appear in the output. A receiver must treat a missing member as
+    // its default. Read-only fields are ignored and fields in general are not included, while
+    // read-only properties are kept.
     [JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, GenerationMode = JsonSourceGenerationMode.Default, WriteIndented = false, IncludeFields = false, IgnoreReadOnlyFields = true, IgnoreReadOnlyProperties = false, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
     [JsonSerializable(typeof(string))]
     [JsonSerializable(typeof(DevicesStatusDto))]
@@ -132,6 +137,9 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
             return jsonTypeInfo;
         }
 
+        // The enum types Status, Direction and WinderAction, and the primitive and array types
+        // below, are not listed on the class themselves. They are exposed because the listed types
+        // carry members of those types, so their metadata has to be reachable as well.
         public JsonTypeInfo<Status> Status => _Status ??= Create_Status(Options, makeReadOnly: true);
 
         private JsonTypeInfo<Status> Create_Status(JsonSerializerOptions options, bool makeReadOnly)
@@ -192,6 +200,8 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
             return jsonTypeInfo;
         }
 
+        // Int32 and NullableInt32 are separate entries. A member declared as int? is resolved
+        // through NullableInt32, not through this one.
         public JsonTypeInfo<int> Int32 => _Int32 ??= Create_Int32(Options, makeReadOnly: true);
 
         private JsonTypeInfo<int> Create_Int32(JsonSerializerOptions options, bool makeReadOnly)

@@ -1,0 +1,9 @@
+namespace WELDAVIA.WatchWinder.Types;
+
+public enum Direction
+{
+    None,
+    Left,
+    Right,
+    Both
+}

@@ -1,0 +1,6 @@
+namespace WELDAVIA.WatchWinder.Types.Dtos;
+
+public class HashDto
+{
+    public string Hash { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace WELDAVIA.WatchWinder.Types.Requests;
+
+public class EmailCredentialRequest
+{
+    public string Email { get; set; }
+}

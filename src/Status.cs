@@ -1,0 +1,9 @@
+namespace WELDAVIA.WatchWinder.Types;
+
+public enum Status
+{
+    Default,
+    Winding,
+    Paused,
+    Measuring
+}

@@ -1,0 +1,9 @@
+namespace WELDAVIA.WatchWinder.Types;
+
+public enum WinderAction
+{
+    None,
+    Start,
+    Stop,
+    Measure
+}
