@@ -170,7 +170,7 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
             // Metadata is built once on first use and cached in the backing field. Under a race
             // two threads may each build one, but both are read-only and equivalent, so whichever
             // is kept works.
-            get => _HashDto ??= (JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.HashDto>)Create_HashDto(Options, makeReadOnly: true);
+            get => _HashDto ??= Create_HashDto(Options, makeReadOnly: true);
         }
 
         private JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.HashDto> Create_HashDto(JsonSerializerOptions options, bool makeReadOnly)
@@ -265,7 +265,7 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.ProfileDto> ProfileDto
         {
-            get => _ProfileDto ??= (JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.ProfileDto>)Create_ProfileDto(Options, makeReadOnly: true);
+            get => _ProfileDto ??= Create_ProfileDto(Options, makeReadOnly: true);
         }
 
         private JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.ProfileDto> Create_ProfileDto(JsonSerializerOptions options, bool makeReadOnly)
@@ -402,7 +402,7 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
         // false flag is absent from the output rather than written as false.
         public JsonTypeInfo<bool> Boolean
         {
-            get => _Boolean ??= (JsonTypeInfo<bool>)Create_Boolean(Options, makeReadOnly: true);
+            get => _Boolean ??= Create_Boolean(Options, makeReadOnly: true);
         }
 
         private JsonTypeInfo<bool> Create_Boolean(JsonSerializerOptions options, bool makeReadOnly)
@@ -431,7 +431,7 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.UpdateWindingDto> UpdateWindingDto
         {
-            get => _UpdateWindingDto ??= (JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.UpdateWindingDto>)Create_UpdateWindingDto(Options, makeReadOnly: true);
+            get => _UpdateWindingDto ??= Create_UpdateWindingDto(Options, makeReadOnly: true);
         }
 
         private JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Dtos.UpdateWindingDto> Create_UpdateWindingDto(JsonSerializerOptions options, bool makeReadOnly)
@@ -543,7 +543,7 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         public JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.AddWatchRequest> AddWatchRequest
         {
-            get => _AddWatchRequest ??= (JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.AddWatchRequest>)Create_AddWatchRequest(Options, makeReadOnly: true);
+            get => _AddWatchRequest ??= Create_AddWatchRequest(Options, makeReadOnly: true);
         }
 
         private JsonTypeInfo<global::WELDAVIA.WatchWinder.Types.Requests.AddWatchRequest> Create_AddWatchRequest(JsonSerializerOptions options, bool makeReadOnly)
