@@ -158,24 +158,24 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         private JsonTypeInfo<DateTime> Create_DateTime(JsonSerializerOptions options, bool makeReadOnly)
         {
-            JsonTypeInfo<DateTime> objectInfo;
+            JsonTypeInfo<DateTime> jsonTypeInfo;
             JsonConverter? customConverter;
             if (options.Converters.Count > 0 && (customConverter = GetRuntimeProvidedCustomConverter(options, typeof(DateTime))) is not null)
             {
-                objectInfo = JsonMetadataServices.CreateValueInfo<DateTime>(options, customConverter);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<DateTime>(options, customConverter);
             }
             else
             {
                 // The built-in DateTime converter reads and writes ISO 8601 text.
-                objectInfo = JsonMetadataServices.CreateValueInfo<DateTime>(options, JsonMetadataServices.DateTimeConverter);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<DateTime>(options, JsonMetadataServices.DateTimeConverter);
             }
 
             if (makeReadOnly)
             {
-                objectInfo.MakeReadOnly();
+                jsonTypeInfo.MakeReadOnly();
             }
 
-            return objectInfo;
+            return jsonTypeInfo;
         }
         public JsonTypeInfo<LoginResponse> LoginResponse
         {
@@ -346,25 +346,25 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         private JsonTypeInfo<float> Create_Single(JsonSerializerOptions options, bool makeReadOnly)
         {
-            JsonTypeInfo<float> objectInfo;
+            JsonTypeInfo<float> jsonTypeInfo;
             JsonConverter? customConverter;
             if (options.Converters.Count > 0 && (customConverter = GetRuntimeProvidedCustomConverter(options, typeof(float))) is not null)
             {
-                objectInfo = JsonMetadataServices.CreateValueInfo<float>(options, customConverter);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<float>(options, customConverter);
             }
             else
             {
                 // A float goes through the built-in Single converter. Values such as NaN or
                 // Infinity are rejected unless the options' number handling allows them.
-                objectInfo = JsonMetadataServices.CreateValueInfo<float>(options, JsonMetadataServices.SingleConverter);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<float>(options, JsonMetadataServices.SingleConverter);
             }
 
             if (makeReadOnly)
             {
-                objectInfo.MakeReadOnly();
+                jsonTypeInfo.MakeReadOnly();
             }
 
-            return objectInfo;
+            return jsonTypeInfo;
         }
         // int[] is resolved as a whole array type and is looked up separately from a single int,
         // so a member of this type does not reuse the Int32 entry.
@@ -375,17 +375,17 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
         private JsonTypeInfo<int[]> Create_Int32Array(JsonSerializerOptions options, bool makeReadOnly)
         {
-            JsonTypeInfo<int[]> objectInfo;
+            JsonTypeInfo<int[]> jsonTypeInfo;
             JsonConverter? customConverter;
             if (options.Converters.Count > 0 && (customConverter = GetRuntimeProvidedCustomConverter(options, typeof(int[]))) is not null)
             {
-                objectInfo = JsonMetadataServices.CreateValueInfo<int[]>(options, customConverter);
+                jsonTypeInfo = JsonMetadataServices.CreateValueInfo<int[]>(options, customConverter);
             }
             else
             {
                 // ObjectCreator is null because the library allocates the array itself when
                 // reading. NumberHandling stays default, so quoted numbers are not accepted.
-                JsonCollectionInfoValues<int[]> obj_Int32Array_arrayInfo = new()
+                JsonCollectionInfoValues<int[]> arrayInfo = new()
                 {
                     ObjectCreator = null,
                     NumberHandling = default,
@@ -394,15 +394,15 @@ namespace WELDAVIA.WatchWinder.Types.SerializerContexts
 
                 // The generic argument is the element type, int, not int[]. The result is still
                 // typed as JsonTypeInfo<int[]>.
-                objectInfo = JsonMetadataServices.CreateArrayInfo<int>(options, obj_Int32Array_arrayInfo);
+                jsonTypeInfo = JsonMetadataServices.CreateArrayInfo<int>(options, arrayInfo);
             }
 
             if (makeReadOnly)
             {
-                objectInfo.MakeReadOnly();
+                jsonTypeInfo.MakeReadOnly();
             }
 
-            return objectInfo;
+            return jsonTypeInfo;
         }
 
         private void Int32ArraySerializeHandler(Utf8JsonWriter writer, int[]? value)
